@@ -26,7 +26,7 @@ public class bombpoints : MonoBehaviour
 
     public virtual void OnTriggerEnter(System.Object Collider)
     {
-        Text_int += 0;
+        Text_int += 1;
         Text.text = Text_int.ToString();
         if (Text_int > 5)
             Text.text = "Point Controlled";

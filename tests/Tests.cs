@@ -43,10 +43,9 @@ public class Tests
     {
         var point = new GameObject().AddComponent<bombpoints>();
         point.Text = new GUIText();
-        point.Text_int = 5;
+        point.Text_int = 4;
         point.OnTriggerEnter((object)null);
         Assert.Equal("5", point.Text.text);
-        point.Text_int = 6;
         point.OnTriggerEnter((object)null);
         Assert.Equal("Point Controlled", point.Text.text);
     }
