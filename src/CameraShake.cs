@@ -21,12 +21,10 @@ public class CameraShake : MonoBehaviour
     public virtual void Update()
     {
         if (shake_intensity > 0) {
-            {
-                transform.position = originPosition + UnityEngine.Random.insideUnitSphere * shake_intensity;
-                // Each quaternion component moves by up to 0.2 × intensity, so ±0.06 at the start.
-                transform.rotation = new Quaternion(originRotation.x + UnityEngine.Random.Range(-shake_intensity, shake_intensity) * 0.2f, originRotation.y + UnityEngine.Random.Range(-shake_intensity, shake_intensity) * 0.2f, originRotation.z + UnityEngine.Random.Range(-shake_intensity, shake_intensity) * 0.2f, originRotation.w + UnityEngine.Random.Range(-shake_intensity, shake_intensity) * 0.2f);
-                shake_intensity -= shake_decay;
-            }
+            transform.position = originPosition + UnityEngine.Random.insideUnitSphere * shake_intensity;
+            // Each quaternion component moves by up to 0.2 × intensity, so ±0.06 at the start.
+            transform.rotation = new Quaternion(originRotation.x + UnityEngine.Random.Range(-shake_intensity, shake_intensity) * 0.2f, originRotation.y + UnityEngine.Random.Range(-shake_intensity, shake_intensity) * 0.2f, originRotation.z + UnityEngine.Random.Range(-shake_intensity, shake_intensity) * 0.2f, originRotation.w + UnityEngine.Random.Range(-shake_intensity, shake_intensity) * 0.2f);
+            shake_intensity -= shake_decay;
         }
     }
 
